@@ -14,6 +14,8 @@ namespace NestedProperties.Models
         {
             // Fixes the table name instead of the pluralized name the conventions would give.
             modelBuilder.Entity<EdiColumnCanonical>().ToTable("EdiColumnCanonical");
+            modelBuilder.Entity<EdiColumnCanonical>().HasRequired(c => c.EdiColumn).WithMany().Map(m => m.MapKey("EdiColumnId"));
+            modelBuilder.Entity<EdiColumnCanonical>().HasRequired(c => c.EdiCanonical).WithMany().Map(m => m.MapKey("CanonicalId"));
         }
     }
 }
