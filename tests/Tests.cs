@@ -16,7 +16,7 @@ static class Db
     static readonly Random random = new Random();
 
     // Keys are given by the caller; fresh ones keep runs on the same database apart.
-    public static int NewId() => random.Next(1 << 20, int.MaxValue);
+    public static int NewId() => random.Next(1 << 20, 1 << 30);
 
     public static void Execute(string sql, params object[] values)
     {
