@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data.Entity.Core.EntityClient;
 using System.Linq;
 using System.Net.Http;
-using System.Text.RegularExpressions;
 using NestedProperties.Models;
 using Npgsql;
 using Xunit;
