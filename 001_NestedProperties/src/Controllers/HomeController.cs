@@ -7,11 +7,13 @@ namespace NestedProperties.Controllers
 {
     public class HomeController : Controller
     {
+        private EdiDbContext db;
+
         public ActionResult Index()
         {
             ViewBag.Message = "Welcome to ASP.NET MVC!";
 
-            var db = new EdiDbContext();
+            db = new EdiDbContext();
             var columns = db.EdiColumnCanonical;
             // ToList runs the query here; related rows still load lazily while the view reads
             // them.
@@ -21,6 +23,14 @@ namespace NestedProperties.Controllers
         public ActionResult About()
         {
             return View();
+        }
+
+        // The controller is disposed once the view has rendered, after the lazy loads.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && db != null)
+                db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }
