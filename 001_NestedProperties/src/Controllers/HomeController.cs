@@ -14,10 +14,9 @@ namespace NestedProperties.Controllers
             ViewBag.Message = "Welcome to ASP.NET MVC!";
 
             db = new EdiDbContext();
-            var columns = db.EdiColumnCanonical;
             // ToList runs the query here; related rows still load lazily while the view reads
             // them.
-            return View(columns.ToList());
+            return View(db.EdiColumnCanonical.ToList());
         }
 
         public ActionResult About()
